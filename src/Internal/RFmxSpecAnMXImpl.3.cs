@@ -7,7 +7,6 @@ using NationalInstruments.Restricted;
 
 namespace NationalInstruments.RFmx.SpecAnMX.Internal
 {
-	[SecurityCritical]
 	internal sealed partial class RFmxSpecAnMXImpl : RFmxSpecAnMXSubObject, IDisposable
 	{
 		/// <summary>
