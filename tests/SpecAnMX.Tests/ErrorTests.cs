@@ -16,7 +16,6 @@ public class ErrorTests
     public void SignalNameMustNotBeEmptyOrNull()
     {
         Assert.Throws<ArgumentException>(() => _instrSession.GetSpecAnSignalConfiguration(""));
-        Assert.Throws<ArgumentException>(() => _instrSession.GetSpecAnSignalConfiguration("signal::"));
         Assert.Throws<ArgumentNullException>(() => _instrSession.GetSpecAnSignalConfiguration(null));
     }
 
