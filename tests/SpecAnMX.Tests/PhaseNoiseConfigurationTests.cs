@@ -22,7 +22,6 @@ public class PhaseNoiseConfigurationTests
         Assert.Equal(0, _configuration.ConfigureRangeDefinition("", RFmxSpecAnMXPhaseNoiseRangeDefinition.Auto));
         Assert.Equal(0, _configuration.ConfigureAutoRange("", 1e3, 1e6, 10));
         Assert.Equal(0, _configuration.ConfigureNumberOfRanges("", 3));
-        Assert.Equal(0, _configuration.SetStopFrequency("", 2e6));
 
         RFmxSpecAnMXPhaseNoiseRangeDefinition rangeDefinition;
         double start, stop, rbwPercentage;
@@ -33,8 +32,12 @@ public class PhaseNoiseConfigurationTests
         Assert.Equal(0, _configuration.GetRbwPercentage("", out rbwPercentage));
         Assert.Equal(0, _configuration.GetNumberOfRanges("", out numberOfRanges));
         Assert.Equal(RFmxSpecAnMXPhaseNoiseRangeDefinition.Auto, rangeDefinition);
-        Assert.Equal(new[] { 1e3, 2e6, 10 }, new[] { start, stop, rbwPercentage });
+        Assert.Equal(new[] { 1e3, 1e6, 10 }, new[] { start, stop, rbwPercentage });
         Assert.Equal(3, numberOfRanges);
+
+        Assert.Equal(0, _configuration.SetStopFrequency("", 2e6));
+        Assert.Equal(0, _configuration.GetStopFrequency("", out stop));
+        Assert.Equal(2e6, stop);
     }
 
     [Fact]
@@ -105,12 +108,15 @@ public class PhaseNoiseConfigurationTests
         RFmxSpecAnMXPhaseNoiseIntegratedNoiseRangeDefinition rangeDefinition;
         double[] start = null, stop = null;
         Assert.Equal(0, _configuration.ConfigureIntegratedNoise("", RFmxSpecAnMXPhaseNoiseIntegratedNoiseRangeDefinition.Manual, new[] { 1e3, 1e4 }, new[] { 1e4, 1e5 }));
-        Assert.Equal(0, _configuration.SetIntegratedNoiseStopFrequency("", new[] { 2e4, 2e5 }));
         Assert.Equal(0, _configuration.GetIntegratedNoiseRangeDefinition("", out rangeDefinition));
         Assert.Equal(0, _configuration.GetIntegratedNoiseStartFrequency("", ref start));
         Assert.Equal(0, _configuration.GetIntegratedNoiseStopFrequency("", ref stop));
         Assert.Equal(RFmxSpecAnMXPhaseNoiseIntegratedNoiseRangeDefinition.Manual, rangeDefinition);
         Assert.Equal(new[] { 1e3, 1e4 }, start);
+        Assert.Equal(new[] { 1e4, 1e5 }, stop);
+
+        Assert.Equal(0, _configuration.SetIntegratedNoiseStopFrequency("", new[] { 2e4, 2e5 }));
+        Assert.Equal(0, _configuration.GetIntegratedNoiseStopFrequency("", ref stop));
         Assert.Equal(new[] { 2e4, 2e5 }, stop);
     }
 
@@ -142,7 +148,6 @@ public class PhaseNoiseConfigurationTests
         double threshold;
         float[] frequency = null, referencePhaseNoise = null;
         Assert.Equal(0, _configuration.ConfigureCancellation("", RFmxSpecAnMXPhaseNoiseCancellationEnabled.Enabled, -120, new[] { 1e3f, 1e4f }, new[] { -100f, -130f }));
-        Assert.Equal(0, _configuration.SetCancellationReferencePhaseNoise("", new[] { -90f, -140f }));
         Assert.Equal(0, _configuration.GetCancellationEnabled("", out enabled));
         Assert.Equal(0, _configuration.GetCancellationThreshold("", out threshold));
         Assert.Equal(0, _configuration.GetCancellationFrequency("", ref frequency));
@@ -150,6 +155,10 @@ public class PhaseNoiseConfigurationTests
         Assert.Equal(RFmxSpecAnMXPhaseNoiseCancellationEnabled.Enabled, enabled);
         Assert.Equal(-120, threshold);
         Assert.Equal(new[] { 1e3f, 1e4f }, frequency);
+        Assert.Equal(new[] { -100f, -130f }, referencePhaseNoise);
+
+        Assert.Equal(0, _configuration.SetCancellationReferencePhaseNoise("", new[] { -90f, -140f }));
+        Assert.Equal(0, _configuration.GetCancellationReferencePhaseNoise("", ref referencePhaseNoise));
         Assert.Equal(new[] { -90f, -140f }, referencePhaseNoise);
     }
 }
