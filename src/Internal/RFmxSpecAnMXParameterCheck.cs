@@ -81,8 +81,8 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
         }
 
         /// <summary>
-        /// Returns the shared length of the non-empty arrays, or 0 if all are null or empty. Null
-        /// and zero-length arrays are skipped, so they never cause a mismatch.
+        /// Returns the shared length of the non-null arrays, or 0 if all are null. Null arrays are
+        /// skipped, so they never cause a mismatch; an empty array counts with length 0.
         /// </summary>
         internal static int ValidateArrayParameterSizesAreEqual(string[] arrayParamterNames, params System.Array[] arrayParameters)
         {
@@ -91,7 +91,7 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
 
             foreach (Array arrayParameter in arrayParameters)
             {
-                if (arrayParameter != null && arrayParameter.Length > 0)
+                if (arrayParameter != null)
                 {
                     if (baselineLength == -1)
                     {

@@ -44,6 +44,7 @@ public class ErrorTests
         Assert.Contains("rangeStartFrequency,rangeStopFrequency,rangeRbwPercentage,rangeAveragingCount", rangeArray.Message);
         Assert.Contains("integratedNoiseStartFrequency,integratedNoiseStopFrequency", integratedNoise.Message);
         Assert.Contains("frequency,referencePhaseNoise", cancellation.Message);
+        Assert.Throws<ArgumentException>(() => configuration.ConfigureCancellation("", RFmxSpecAnMXPhaseNoiseCancellationEnabled.Enabled, -120, new[] { 1e3f, 1e4f }, new float[0]));
 
         double[] start = null;
         Assert.Equal(0, configuration.ConfigureIntegratedNoise("", RFmxSpecAnMXPhaseNoiseIntegratedNoiseRangeDefinition.Manual, new[] { 1e3, 1e4 }, null));
