@@ -42,30 +42,30 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
         /// name. The caller must not supply the matching prefix itself; if it does, an exception is
         /// thrown. Any other mode returns an empty string.
         /// </summary>
-        internal static string ValidateAndUpdateSelectorString(string selectorString, RFmxSpecAnMX obj)
+        internal static string ValidateAndUpdateSelectorString(string selectorString, RFmxSpecAnMX session)
         {
             ValidateNotNull(selectorString, "selectorString");
-            // Mode 0 is the signal mode; the check below rejects selectors that already carry the
-            // signal prefix.
-            if (obj._signalConfigurationMode == 0)
+            // The default mode is the signal mode; the check below rejects selectors that already
+            // carry the signal prefix.
+            if (session._signalConfigurationMode == RFmxSpecAnMXSignalConfigurationMode.Default)
             {
                 if (selectorString.StartsWith(RFmxSpecAnMXBuildStringUtility.SignalStringPrefix, StringComparison.OrdinalIgnoreCase))
                 {
                     throw RFmxSpecAnMXExceptionBuilder.InvalidSelectorStringException("selectorString");
                 }
 
-                return RFmxSpecAnMXBuildStringUtility.PrependSignalString(obj.SignalConfigurationName, selectorString);
+                return RFmxSpecAnMXBuildStringUtility.PrependSignalString(session.SignalConfigurationName, selectorString);
             }
-            else if (obj._signalConfigurationMode == RFmxSpecAnMXSignalConfigurationMode.List)
+            else if (session._signalConfigurationMode == RFmxSpecAnMXSignalConfigurationMode.List)
             {
                 if (selectorString.StartsWith(RFmxSpecAnMXBuildStringUtility.ListStringPrefix, StringComparison.OrdinalIgnoreCase))
                 {
                     throw RFmxSpecAnMXExceptionBuilder.InvalidSelectorStringException("selectorString");
                 }
 
-                return RFmxSpecAnMXBuildStringUtility.PrependListString(obj._listName, selectorString);
+                return RFmxSpecAnMXBuildStringUtility.PrependListString(session._listName, selectorString);
             }
-            else if (obj._signalConfigurationMode == RFmxSpecAnMXSignalConfigurationMode.Step)
+            else if (session._signalConfigurationMode == RFmxSpecAnMXSignalConfigurationMode.Step)
             {
                 // Step mode checks the list prefix, because the selector is qualified as
                 // list/step.
@@ -74,7 +74,7 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
                     throw RFmxSpecAnMXExceptionBuilder.InvalidSelectorStringException("selectorString");
                 }
 
-                return RFmxSpecAnMXBuildStringUtility.PrependListString(obj._listName + "/" + obj._stepName, selectorString);
+                return RFmxSpecAnMXBuildStringUtility.PrependListString(session._listName + "/" + session._stepName, selectorString);
             }
 
             return string.Empty;
@@ -84,7 +84,7 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
         /// Returns the shared length of the non-null arrays, or 0 if all are null. Null arrays are
         /// skipped, so they never cause a mismatch; an empty array counts with length 0.
         /// </summary>
-        internal static int ValidateArrayParameterSizesAreEqual(string[] arrayParamterNames, params System.Array[] arrayParameters)
+        internal static int ValidateArrayParameterSizesAreEqual(string[] arrayParameterNames, params System.Array[] arrayParameters)
         {
             int commonLength = 0;
             int baselineLength = -1;
@@ -102,7 +102,7 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
                     {
                         // The error names every non-null array, including empty ones, not only the
                         // ones that differ.
-                        throw RFmxSpecAnMXExceptionBuilder.ArraySizeMismatch(GetNonNullArrayParameterNames(arrayParamterNames, arrayParameters));
+                        throw RFmxSpecAnMXExceptionBuilder.ArraySizeMismatch(GetNonNullArrayParameterNames(arrayParameterNames, arrayParameters));
                     }
                 }
             }
@@ -110,16 +110,16 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
             return commonLength;
         }
 
-        private static string GetNonNullArrayParameterNames(string[] arrayParamterNames, Array[] arrayParameters)
+        private static string GetNonNullArrayParameterNames(string[] arrayParameterNames, Array[] arrayParameters)
         {
             StringBuilder builder = new StringBuilder();
             for (int index = 0; index < arrayParameters.Length; index++)
             {
                 if (arrayParameters[index] != null)
                 {
-                    // Names are matched to arrays by position, so arrayParamterNames must be at
+                    // Names are matched to arrays by position, so arrayParameterNames must be at
                     // least as long as arrayParameters.
-                    builder.AppendFormat("{0}{1}", arrayParamterNames[index], ",");
+                    builder.AppendFormat("{0}{1}", arrayParameterNames[index], ",");
                 }
             }
 
