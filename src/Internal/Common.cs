@@ -92,7 +92,7 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
 
             // The native call may report fewer samples than it was given room for;
             // outputSampleCount is the count actually written.
-            int error = TestForError(RFmxSpecAnMXNativeMethods.DpdApplyDigitalPredistortion(InstrHandle, selectorString, t0, dt, i, numberOfSamples, idleDurationPresent, measurementTimeout, out waveformTimeIncrement, out waveformT0, ref o, actualNumberOfSamples, out outputSampleCount, out papr, out powerOffset));
+            int error = TestForError(RFmxSpecAnMXNativeMethods.DpdApplyDigitalPredistortion(InstrHandle, selectorString, t0, dt, i, numberOfSamples, idleDurationPresent, measurementTimeout, out waveformT0, out waveformTimeIncrement, ref o, actualNumberOfSamples, out outputSampleCount, out papr, out powerOffset));
             
             // Trim to the written count so the waveform holds no unused tail from the preallocated
             // buffer.
@@ -101,7 +101,7 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
             woWaveformService.LoadData(o);
             // Timing is set without raising an event; the single OnChanged call below reports both
             // the data and timing changes together.
-            woWaveformService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(waveformT0), new PrecisionTimeSpan(waveformTimeIncrement)));
+            woWaveformService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(waveformTimeIncrement), new PrecisionTimeSpan(waveformT0)));
             woWaveformService.OnChanged(0, waveformOut.SampleCount, WaveformChangeType.Data | WaveformChangeType.Timing);                
             return error;
         }
@@ -137,13 +137,13 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
             woWaveformService.InvalidateData();
             o = woWaveformService.RequestBuffer(numberOfSamples).Array;
 
-            int error = TestForError(RFmxSpecAnMXNativeMethods.DpdApplyPreDpdSignalConditioning(InstrHandle, selectorString, t0, dt, i, numberOfSamples, idleDurationPresent, out waveformTimeIncrement, out waveformT0, ref o, numberOfSamples, out actualNumberOfSamples, out papr));
+            int error = TestForError(RFmxSpecAnMXNativeMethods.DpdApplyPreDpdSignalConditioning(InstrHandle, selectorString, t0, dt, i, numberOfSamples, idleDurationPresent, out waveformT0, out waveformTimeIncrement, ref o, numberOfSamples, out actualNumberOfSamples, out papr));
 
             // Trim to the count the native call reports writing.
             Array.Resize(ref o, actualNumberOfSamples);
 
             woWaveformService.LoadData(o);
-            woWaveformService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(waveformT0), new PrecisionTimeSpan(waveformTimeIncrement)));
+            woWaveformService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(waveformTimeIncrement), new PrecisionTimeSpan(waveformT0)));
             woWaveformService.OnChanged(0, waveformOut.SampleCount, WaveformChangeType.Data | WaveformChangeType.Timing);
             return error;
         }

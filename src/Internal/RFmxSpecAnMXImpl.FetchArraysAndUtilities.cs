@@ -654,11 +654,11 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
         }
 
         /// <summary>Convert string of result names separated by commas to an array of result names.</summary>
-        internal static string[] SplitStringByComma(string commaSeperatedString)
+        internal static string[] SplitStringByComma(string commaSeparatedString)
         {
             // Because empty entries are removed, consecutive or trailing commas produce no blank
             // names. A null argument would throw here.
-            return commaSeperatedString.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            return commaSeparatedString.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
         internal Int32 ResetAttribute(string selectorString, RFmxSpecAnMXPropertyId attributeIdentifier)
@@ -687,23 +687,23 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
             int errorCode;
             // Property reads use the session's signal configuration name rather than the caller's
             // selector string. The selector string is used only for the predistortion call itself.
-            String signalList = RFmxSpecAnMXBuildStringUtility.PrependSignalString(Session.SignalConfigurationName, null);
+            String signalString = RFmxSpecAnMXBuildStringUtility.PrependSignalString(Session.SignalConfigurationName, null);
             Int32 yInSampleCount = (yIn == null ? 0 : yIn.SampleCount);
             int idealYOutActualSize = 0;
-            ComplexSingle[] yInArrayArray = (yIn == null ? null : yIn.GetRawData());
+            ComplexSingle[] yInArray = (yIn == null ? null : yIn.GetRawData());
             double yInStartTime = (yIn == null ? 0 : (yIn.PrecisionTiming == null ? 0 : yIn.PrecisionTiming.TimeOffset.TotalSeconds));
             // A missing waveform or timing falls back to an interval of 1 rather than 0. This
             // keeps the division by the interval finite when the mode follows the input rate. With
             // a null input, the sample count is 0, so the duration and the output size are still
             // 0.
             double yInSampleInterval = (yIn == null ? 1 : (yIn.PrecisionTiming == null ? 1 : yIn.PrecisionTiming.SampleInterval.TotalSeconds));
-            double yOutSamplingRate = 0;
+            double yOutSampleInterval = 0;
             double yOutStartTime = 0;
-            ComplexSingle[] yOutArrayArray = null;
+            ComplexSingle[] yOutArray = null;
             double yInDuration = yInSampleInterval * yInSampleCount;
             double yOutEffectiveMeasurementSampleRate;
             Int32 dpdApplyDpdConfigurationInput;
-            Session.Properties.GetInt(RFmxSpecAnMXPropertyId.DpdApplyDpdConfigurationInput, signalList, out dpdApplyDpdConfigurationInput);
+            Session.Properties.GetInt(RFmxSpecAnMXPropertyId.DpdApplyDpdConfigurationInput, signalString, out dpdApplyDpdConfigurationInput);
             // A configuration input of 0 takes the rate from the measurement settings, where a
             // sample-rate mode of 1 follows the input waveform's own rate and any other mode uses
             // the configured measurement rate. Any nonzero configuration input uses the rate
@@ -711,7 +711,7 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
             if (dpdApplyDpdConfigurationInput == 0)
             {
                 int dpdMeasurementSampleRateMode;
-                Session.Properties.GetInt(RFmxSpecAnMXPropertyId.DpdMeasurementSampleRateMode, signalList, out dpdMeasurementSampleRateMode);
+                Session.Properties.GetInt(RFmxSpecAnMXPropertyId.DpdMeasurementSampleRateMode, signalString, out dpdMeasurementSampleRateMode);
                 if (dpdMeasurementSampleRateMode == 1)
                 {
                     yOutEffectiveMeasurementSampleRate = (1 / yInSampleInterval);
@@ -719,14 +719,14 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
                 else
                 {
                     double dpdMeasurementSampleRate;
-                    Session.Properties.GetDouble(RFmxSpecAnMXPropertyId.DpdMeasurementSampleRate, signalList, out dpdMeasurementSampleRate);
+                    Session.Properties.GetDouble(RFmxSpecAnMXPropertyId.DpdMeasurementSampleRate, signalString, out dpdMeasurementSampleRate);
                     yOutEffectiveMeasurementSampleRate = dpdMeasurementSampleRate;
                 }
             }
             else
             {
                 double dpdApplyDpdUserMeasurementSampleRate;
-                Session.Properties.GetDouble(RFmxSpecAnMXPropertyId.DpdApplyDpdUserMeasurementSampleRate, signalList, out dpdApplyDpdUserMeasurementSampleRate);
+                Session.Properties.GetDouble(RFmxSpecAnMXPropertyId.DpdApplyDpdUserMeasurementSampleRate, signalString, out dpdApplyDpdUserMeasurementSampleRate);
                 yOutEffectiveMeasurementSampleRate = dpdApplyDpdUserMeasurementSampleRate;
             }
             // The output buffer is sized from the effective rate times the input duration, rounded
@@ -737,18 +737,17 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
             yOut = yOut ?? new ComplexWaveform<ComplexSingle>(idealYOutActualSize);
             IComplexWaveformService2<ComplexSingle> serviceinterface = ((IServiceProvider)yOut).GetService(typeof(IComplexWaveformService2<ComplexSingle>)) as IComplexWaveformService2<ComplexSingle>;
             serviceinterface.InvalidateData();
-            yOutArrayArray = serviceinterface.RequestBuffer(idealYOutActualSize).Array;
-            errorCode = TestForError(RFmxSpecAnMXNativeMethods.DpdApplyDpd(this.InstrHandle, selectorString, yInStartTime, yInSampleInterval, yInArrayArray, yInSampleCount, idleDurationPresent, timeout, out yOutStartTime, out yOutSamplingRate, ref yOutArrayArray, idealYOutActualSize, out yOutActualSize, out appliedHeadroom));
+            yOutArray = serviceinterface.RequestBuffer(idealYOutActualSize).Array;
+            errorCode = TestForError(RFmxSpecAnMXNativeMethods.DpdApplyDpd(this.InstrHandle, selectorString, yInStartTime, yInSampleInterval, yInArray, yInSampleCount, idleDurationPresent, timeout, out yOutStartTime, out yOutSampleInterval, ref yOutArray, idealYOutActualSize, out yOutActualSize, out appliedHeadroom));
             // The driver may write fewer samples than the ideal size, so the buffer is trimmed to
             // the count the driver reports before it is loaded into the waveform. Unlike the fetch
             // methods, this step and the timing update run even when the driver call returns an
             // error.
-            Array.Resize(ref yOutArrayArray, yOutActualSize);
-            serviceinterface.LoadData(yOutArrayArray);
-            // The timing is built from the returned sampling-rate value, which is passed where a
-            // sample interval is expected. The start time comes from the driver output, not from
-            // the input waveform.
-            serviceinterface.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(yOutSamplingRate), new PrecisionTimeSpan(yOutStartTime)));
+            Array.Resize(ref yOutArray, yOutActualSize);
+            serviceinterface.LoadData(yOutArray);
+            // The timing is built from the sample interval and start time the driver returns, not
+            // from the input waveform.
+            serviceinterface.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(yOutSampleInterval), new PrecisionTimeSpan(yOutStartTime)));
             serviceinterface.OnChanged(0, yOut.SampleCount, (WaveformChangeType.Data | WaveformChangeType.Attributes));
             return errorCode;
         }

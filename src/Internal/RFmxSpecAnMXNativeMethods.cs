@@ -341,13 +341,13 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
         internal static extern int DisableTrigger(RFmxInstrMXHandle instrSession, string selectorString);
 
         [DllImport(NativeLibraryName)]
-        internal static extern int DpdApplyDigitalPredistortion(RFmxInstrMXHandle instrSession, string selectorString, double t0, double dt, ComplexSingle[] i, int numberOfSamples, int idleDurationPresent, double measurementTimeout, out double waveformTimeIncrement, out double waveformT0, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 11)] ref ComplexSingle[] o, int actualNumberOfSamples, out int outputSampleCount, out double papr, out double powerOffset);
+        internal static extern int DpdApplyDigitalPredistortion(RFmxInstrMXHandle instrSession, string selectorString, double t0, double dt, ComplexSingle[] i, int numberOfSamples, int idleDurationPresent, double measurementTimeout, out double waveformT0, out double waveformTimeIncrement, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 11)] ref ComplexSingle[] o, int actualNumberOfSamples, out int outputSampleCount, out double papr, out double powerOffset);
 
         [DllImport(NativeLibraryName)]
-        internal static extern int DpdApplyDpd(RFmxInstrMXHandle instrSession, string selectorString, double yInStartTime, double yInSampleInterval, ComplexSingle[] yInArrayArray, int yInSampleCount, int idleDurationPresent, double timeout, out double yOutStartTime, out double yOutSamplingRate, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 11)] ref ComplexSingle[] yOutArrayArray, int idealYOutActualSize, out int yOutActualSize, out double appliedHeadroom);
+        internal static extern int DpdApplyDpd(RFmxInstrMXHandle instrSession, string selectorString, double yInStartTime, double yInSampleInterval, ComplexSingle[] yInArray, int yInSampleCount, int idleDurationPresent, double timeout, out double yOutStartTime, out double yOutSampleInterval, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 11)] ref ComplexSingle[] yOutArray, int idealYOutActualSize, out int yOutActualSize, out double appliedHeadroom);
 
         [DllImport(NativeLibraryName)]
-        internal static extern int DpdApplyPreDpdSignalConditioning(RFmxInstrMXHandle instrSession, string selectorString, double t0, double dt, ComplexSingle[] i, int numberOfSamples, int idleDurationPresent, out double waveformTimeIncrement, out double waveformT0, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 10)] ref ComplexSingle[] o, int numberOfSamples2, out int actualNumberOfSamples, out double papr);
+        internal static extern int DpdApplyPreDpdSignalConditioning(RFmxInstrMXHandle instrSession, string selectorString, double t0, double dt, ComplexSingle[] i, int numberOfSamples, int idleDurationPresent, out double waveformT0, out double waveformTimeIncrement, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 10)] ref ComplexSingle[] o, int numberOfSamples2, out int actualNumberOfSamples, out double papr);
 
         [DllImport(NativeLibraryName)]
         internal static extern int DpdConfigureAveraging(RFmxInstrMXHandle instrSession, string selectorString, int averagingEnabled, int averagingCount);
