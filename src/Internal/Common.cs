@@ -61,16 +61,12 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
                     }
                     else
                     {
-                        double outputSampleRateSetup;
-                        Session.Properties.GetDouble(RFmxSpecAnMXPropertyId.DpdMeasurementSampleRate, signalString, out outputSampleRateSetup);
-                        outputSampleRate = outputSampleRateSetup;
+                        Session.Properties.GetDouble(RFmxSpecAnMXPropertyId.DpdMeasurementSampleRate, signalString, out outputSampleRate);
                     }
                 }
                 else
                 {
-                    double outputSampleRateSetup;
-                    Session.Properties.GetDouble(RFmxSpecAnMXPropertyId.DpdApplyDpdUserMeasurementSampleRate, signalString, out outputSampleRateSetup);
-                    outputSampleRate = outputSampleRateSetup;
+                    Session.Properties.GetDouble(RFmxSpecAnMXPropertyId.DpdApplyDpdUserMeasurementSampleRate, signalString, out outputSampleRate);
                 }
             }
             // Rounding up gives room for a partial trailing sample. For example, a rate of 1.5e6

@@ -718,16 +718,12 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
                 }
                 else
                 {
-                    double dpdMeasurementSampleRate;
-                    Session.Properties.GetDouble(RFmxSpecAnMXPropertyId.DpdMeasurementSampleRate, signalString, out dpdMeasurementSampleRate);
-                    yOutEffectiveMeasurementSampleRate = dpdMeasurementSampleRate;
+                    Session.Properties.GetDouble(RFmxSpecAnMXPropertyId.DpdMeasurementSampleRate, signalString, out yOutEffectiveMeasurementSampleRate);
                 }
             }
             else
             {
-                double dpdApplyDpdUserMeasurementSampleRate;
-                Session.Properties.GetDouble(RFmxSpecAnMXPropertyId.DpdApplyDpdUserMeasurementSampleRate, signalString, out dpdApplyDpdUserMeasurementSampleRate);
-                yOutEffectiveMeasurementSampleRate = dpdApplyDpdUserMeasurementSampleRate;
+                Session.Properties.GetDouble(RFmxSpecAnMXPropertyId.DpdApplyDpdUserMeasurementSampleRate, signalString, out yOutEffectiveMeasurementSampleRate);
             }
             // The output buffer is sized from the effective rate times the input duration, rounded
             // up. For example, 1000 input samples at a 1 µs interval give a 1 ms duration, and at
