@@ -45,11 +45,11 @@ namespace NationalInstruments.RFmx.SpecAnMX.Internal
             // Calculate the size of the output waveform
             double outputSampleRate;
             {
-                int resampling;
-                Session.Properties.GetInt(RFmxSpecAnMXPropertyId.DpdApplyDpdConfigurationInput, signalString, out resampling);
+                int configurationInput;
+                Session.Properties.GetInt(RFmxSpecAnMXPropertyId.DpdApplyDpdConfigurationInput, signalString, out configurationInput);
                 // A value of 0 means the output rate comes from the measurement sample rate
                 // settings; any other value means it comes from the user measurement sample rate.
-                if (resampling == 0)
+                if (configurationInput == 0)
                 {
                     int outputSampleRateMode;
                     Session.Properties.GetInt(RFmxSpecAnMXPropertyId.DpdMeasurementSampleRateMode, signalString, out outputSampleRateMode);
